@@ -4,6 +4,16 @@ using UnityEngine;
 [Serializable]
 public partial class LoadingSpinner : MonoBehaviour
 {
+	public bool loading;
+
+	public Texture2D loadingTexture;
+
+	public float size;
+
+	public float rotSpeed;
+
+	private float rotAngle;
+
 	public LoadingSpinner()
 	{
 		this.size = 250f;
