@@ -24,6 +24,7 @@ public class GAME_UI : MonoBehaviour
                             {
                                 GL.DECK_K[ GL.DAD_DN ].CARD_LAST_N = GL.DECK[ i ].N;
                                 GL.DECK_K[ GL.DAD_DN ].CARD_LAST_COLOR = GL.DECK[ i ].COLOR;
+                                GL.DECK_K[ GL.DAD_DN ].ID_CARD_LAST = GL.DECK[ i ].I;
                                 
                                 GL.DECK[ i ].CBG_STS = 1;
                                 GL.DECK[ i ].U = 1;
@@ -40,6 +41,7 @@ public class GAME_UI : MonoBehaviour
                 GL.DECK_K[ GL.DAD_DN ].COUNT = 0;
                 GL.DECK_K[ GL.DAD_DN ].CARD_LAST_N = 0;
                 GL.DECK_K[ GL.DAD_DN ].CARD_LAST_COLOR = string.Empty;
+                GL.DECK_K[ GL.DAD_DN ].ID_CARD_LAST = 0;
             }
         }
     }

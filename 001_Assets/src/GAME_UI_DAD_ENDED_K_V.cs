@@ -48,6 +48,7 @@ public class GAME_UI_DAD_ENDED_K_V : MonoBehaviour {
                             GL.DECK_K[KI].CARD_LAST_N--;
                         }
                         GL.DECK_K[KI].CARD_LAST_COLOR = GL.DECK[I].COLOR;
+                        GL.DECK_K[KI].ID_CARD_LAST = I;
                         // Each card sits CY lower than the one before it; e.g. the third card is 2
                         // * CY below POS.
                         float x = GL.DECK_K[KI].POS.x, y = GL.DECK_K[KI].POS.y + (-GL.CY * (GL.DECK_K[KI].COUNT - 1));
@@ -77,6 +78,7 @@ public class GAME_UI_DAD_ENDED_K_V : MonoBehaviour {
                             GL.DECK[I].DN_N = GL.DECK_K[KI].COUNT;
                             GL.DECK_K[KI].CARD_LAST_N--;
                             GL.DECK_K[KI].CARD_LAST_COLOR = GL.DECK[I].COLOR;
+                            GL.DECK_K[KI].ID_CARD_LAST = I;
                             float x = GL.DECK_K[KI].POS.x, y = GL.DECK_K[KI].POS.y + (-GL.CY * ( GL.DECK_K[KI].COUNT - 1));
                             GL.DECK[I].GO.transform.position = new Vector3(x, y, 0);
                             DECK.CARD_UP(I);
