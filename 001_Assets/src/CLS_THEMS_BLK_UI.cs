@@ -148,19 +148,18 @@ public class CLS_THEMS_BLK_UI
 			GL.THEMS_BLK_UI.CHANGE_CARD_FACE_TXT.text = GL.LNG.CHANGE_CARD_FACE;
 			GL.THEMS_BLK_UI.CHANGE_BACKGROUND_TXT.text = GL.LNG.CHANGE_BACKGROUND;
 			
-			// These fixed bounds (13, 5, 11) must not exceed the CNT values used in the
-			// constructor, or the dictionary lookup throws.
-			for (int i = 1; i <= 13; i++)
+			// Every item the constructor made gets the caption; only the locked ones show it.
+			for (int i = 1; i <= GL.THEMS_CARD_BACKS_CNT; i++)
 			{
 				GL.THEMS_BLK_UI.CARD_BACKS[i].BMG_TXT.text = GL.LNG.WATCH;	
 			}
 			
-			for (int i = 1; i <= 5; i++)
+			for (int i = 1; i <= GL.THEMS_CARD_FACES_CNT; i++)
 			{
 				GL.THEMS_BLK_UI.CARD_FACES[i].BMG_TXT.text = GL.LNG.WATCH;	
 			}
 			
-			for (int i = 1; i <= 11; i++)
+			for (int i = 1; i <= GL.THEMS_BGS_CNT; i++)
 			{
 				GL.THEMS_BLK_UI.BGS[i].BMG_TXT.text = GL.LNG.WATCH;	
 			}
