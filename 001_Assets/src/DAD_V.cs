@@ -147,8 +147,8 @@ public class DAD_V : MonoBehaviour {
                                 GL.DECK[i].D2_N_WRK = 0;
                             }
                             GL.DECK[i].U = 1;
-                            HSTR.SAVE();
                             GL.MOVES_COUNT++;
+                            HSTR.SAVE();
                             if (GL.STNGS_BLK_UI.S_SND == 1) {
                                 GL.SNDS[1].Play();
                             }
