@@ -93,9 +93,13 @@ public class GAME_VARS_I : MonoBehaviour
             // places.
             SV.LOAD();
             GL.S_DECK_ANIM_STRT = 0;
+            // The face-up cards in columns and foundations are counted again, so the next save
+            // scores only cards turned up after the restore.
+            GL.CARDS_OPEN_SCORE_CNT = 0;
 
             for (int i = 1; i <= GL.DC; i++)
             {
+                if ((GL.DECK[i].DTYPE == "K" || GL.DECK[i].DTYPE == "A") && GL.DECK[i].CBG_STS == 1) { GL.CARDS_OPEN_SCORE_CNT++; }
                 // The saved data supplies only each slot's ID; the object and card facts are then
                 // taken from DECK_DB by that ID.
                 int ID = GL.DECK[i].ID;
