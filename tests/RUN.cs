@@ -28,7 +28,7 @@ public static class RUN
 		}
 		foreach (var E in FIRST)
 		{
-			bool SAME = E.Value == null || E.Value is string || E.Key.FieldType.IsValueType || E.Value.GetType().IsEnum;
+			bool SAME = E.Value == null || E.Value is string || E.Key.FieldType.IsValueType;
 			E.Key.SetValue(null, SAME ? E.Value : Activator.CreateInstance(E.Value.GetType()));
 		}
 		DIR = DIR_KEPT ?? Directory.CreateTempSubdirectory().FullName;

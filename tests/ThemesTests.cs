@@ -19,6 +19,13 @@ public class ThemesTests
 		return SHOW;
 	}
 
+	static void LOCKED(int ID, bool YES)
+	{
+		RUN.DO("click THEMS_BLK_UI_A.NW_ID_CLK 3");
+		Assert.Equal(YES, Host.Lookup("THEMS_CARD_BACKS_BLK_UI" + ELS + ID + "]/BLR") != null);
+		RUN.DO("click THEMS_BLK_UI_A.OK_BTN_CLK");
+	}
+
 	/// A proxy on this machine that answers every request.
 	static TcpListener LISTENER()
 	{
@@ -70,9 +77,10 @@ public class ThemesTests
 		L.Stop();
 		Environment.SetEnvironmentVariable("http_proxy", PROXY);
 		Assert.Contains("ad rewarded video", OUT);
-		Assert.False(GL.THEMS_BLK_UI.CARD_BACKS[15].BLR.activeSelf);
+		LOCKED(15, false);
 		RUN.DEALT(RUN.DIR);
-		Assert.False(GL.THEMS_BLK_UI.CARD_BACKS[15].BLR.activeSelf);
-		Assert.True(GL.THEMS_BLK_UI.CARD_BACKS[16].BLR.activeSelf);
+		RUN.DO("click MN_BTM_BLK_UI_A.THEMES_UI_CLK");
+		LOCKED(15, false);
+		LOCKED(16, true);
 	}
 }

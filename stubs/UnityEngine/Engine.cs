@@ -113,7 +113,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { D[key] = value; DIRTY = true; }
         public static void SetString(string key, string value) { D[key] = value ?? ""; DIRTY = true; }
         public static void DeleteKey(string key) { DIRTY |= D.Remove(key); }
-        public static void DeleteAll() { D.Clear(); DIRTY = true; }
 
         public static void Save()
         {

@@ -83,8 +83,6 @@ namespace UnityEngine
             if (inScene) Host.ROOTS.Add(transform);
         }
 
-        public bool activeSelf { get { return ACTIVE; } }
-
         public bool activeInHierarchy
         {
             get { return ACTIVE && (transform.PARENT == null ? Host.ROOTS.Contains(transform) : transform.PARENT.gameObject.activeInHierarchy); }

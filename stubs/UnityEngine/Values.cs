@@ -71,7 +71,6 @@ namespace UnityEngine
         static System.Random RND = new System.Random();
         /// An int from min up to max, max left out.
         public static int Range(int min, int max) { return max <= min ? min : RND.Next(min, max); }
-        public static void InitState(int seed) { RND = new System.Random(seed); }
     }
 
     public enum KeyCode { Escape }
