@@ -44,10 +44,17 @@ public class MoveTests
 	[Fact]
 	public void HINT_DOES_NOTHING_WITHOUT_A_MOVE()
 	{
-		RUN.DEALT(null, () => RUN.SAVED(new[] { "5C" }));
+		RUN.DEALT(null, () => RUN.SAVED(new[] { "5C", "8K 7C", "9C" }, null, "2B"));
 		RUN.DO("click MN_BTM_BLK_UI_A.HINT_BTN_CLK", "wait 1");
 		Assert.Equal(0, GL.S_HINT);
 		Assert.False(GL.DAD.GetComponent<UnityEngine.UI.Image>().enabled);
 		Assert.Equal(0, GL.MOVES_COUNT);
+		//- after a recycle the last waste card is in the stock: the hint draws nothing
+		RUN.DO("click GAME_A.MIX_BTN_CLK", "click MN_BTM_BLK_UI_A.HINT_BTN_CLK", "wait 1");
+		Assert.Equal(new[] { 48, 0 }, new[] { GL.DECK_1_CNT, GL.MOVES_COUNT });
+		//- a hint check on a card under others starts no drag and no auto-move
+		DAD_V.DOWN_STC(RUN.NAME("8K"), "HINT");
+		RUN.DO("wait 0.5");
+		Assert.Equal(new[] { 2, 0, 0, 0 }, new[] { RUN.CARD("8K").DN, GL.DADS_STS, GL.S_HINT, GL.MOVES_COUNT });
 	}
 }

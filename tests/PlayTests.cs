@@ -73,7 +73,7 @@ public class PlayTests
 	[Fact]
 	public void ONE_CARD_MOVES_FROM_WASTE_COLUMN_AND_FOUNDATION()
 	{
-		RUN.DEALT(null, () => RUN.SAVED(new[] { "9B | 5V", "6C", "7V", "3K" }, new[] { "K 2" }, "4B"));
+		RUN.DEALT(null, () => RUN.SAVED(new[] { "9B | 5V", "6C", "7V", "3K" }, new[] { "K 2", "B 1" }, "4B"));
 		RUN.DO("click STNGS_BLK_UI_A.SWITCH_BTN_CLK AMOVE");
 		string FIVE = RUN.NAME("5V");
 		RUN.DO("down " + FIVE, "move K_3", "up K_3");
@@ -88,6 +88,8 @@ public class PlayTests
 		Assert.Equal(new[] { 3, 0, 20 }, new[] { GL.DECK_A[1].COUNT, GL.DECK_K[4].COUNT, GL.SCORE_COUNT });
 		RUN.DO("down " + THREE, "move K_2", "up K_2");
 		Assert.Equal(new[] { 2, 4, 5, 4 }, new[] { GL.DECK_A[1].COUNT, GL.DECK_K[2].COUNT, GL.SCORE_COUNT, GL.MOVES_COUNT });
+		RUN.DO("down " + RUN.NAME("AB"), "move A_3", "up A_3");
+		Assert.Equal(new[] { 0, 1, 5, 5 }, new[] { GL.DECK_A[2].COUNT, GL.DECK_A[3].COUNT, GL.SCORE_COUNT, GL.MOVES_COUNT });
 	}
 
 	[Fact]

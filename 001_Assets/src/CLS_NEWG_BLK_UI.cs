@@ -47,9 +47,8 @@ public class CLS_NEWG_BLK_UI
 				GL.NEWG_BLK_UI.RESTART_TXT.text = GL.LNG.RESTART;
 				GL.NEWG_BLK_UI.SCORE_TXT.text = GL.LNG.SCORE_2;
 				
-				// The score option is enabled only when the settings hold a score mode. When the
-				// mode is empty, this branch also turns the shadow off even though the dialog is
-				// shown.
+				// The score option is enabled only when the settings hold a score mode; the shadow
+				// stays on behind the dialog either way.
 				if (GL.STNGS_BLK_UI.SCORE_WHAT != string.Empty)
 				{
 					GL.NEWG_BLK_UI.SCORE_BTN.interactable = true;
@@ -58,7 +57,7 @@ public class CLS_NEWG_BLK_UI
 				else
 				{
 					GL.NEWG_BLK_UI.SCORE_BTN.interactable = false;
-					GL.SHDW.SetActive(false);
+					GL.SHDW.SetActive(true);
 				}
 			}
 			else if (GL.NEWG_BLK_UI.S == 0)

@@ -53,7 +53,7 @@ public class DAD_V : MonoBehaviour {
                             }
                             break;
                         }
-                        else if (GL.DECK[i].DTYPE == "K" && GL.DECK[i].DN_N < GL.DECK_K[GL.DECK[i].DN].COUNT) {
+                        else if (WHAT_F == "" && GL.DECK[i].DTYPE == "K" && GL.DECK[i].DN_N < GL.DECK_K[GL.DECK[i].DN].COUNT) {
                             GL.DADS = new List<CLS_DECK>();
                             int ds = 0;
                             for (int ii = 1; ii <= GL.DC; ii++) {
@@ -96,7 +96,7 @@ public class DAD_V : MonoBehaviour {
                                 break;
                             }
                         }
-                        else if (GL.DECK[i].DTYPE == "DECK" && GL.DECK[i].DN == 1) {
+                        else if (WHAT_F == "" && GL.DECK[i].DTYPE == "DECK" && GL.DECK[i].DN == 1) {
                             int dcd3 = 0;
                             if (GL.STNGS_BLK_UI.S_DRAW3 == 1) {
                                 dcd3 = 3;

@@ -16,6 +16,8 @@ public class GAME_UI_DAD_ENDED_A_V : MonoBehaviour {
                     (GL.DECK_A[AI].COUNT > 0 && GL.DECK[GL.DAD_N].SUIT == GL.DECK_A[AI].SUIT && GL.DECK[GL.DAD_N].N == GL.DECK_A[AI].COUNT + 1))
                 {
                     int I = GL.DAD_N;
+                    // A card moved over from another foundation has scored already.
+                    string DTYPE_FROM = GL.DECK[I].DTYPE;
                     // Detach the card from its source pile before reassigning DTYPE, since each
                     // branch reads the old DTYPE and DN.
                     if (GL.DECK[I].DTYPE == "K") {
@@ -39,10 +41,10 @@ public class GAME_UI_DAD_ENDED_A_V : MonoBehaviour {
                     DECK.CARD_UP(GL.DAD_N);
                     STARS_EF_E.ADD(GL.DECK[GL.DAD_N].GO.transform.position);
                     GL.MOVES_COUNT++;
-                    if (GL.STNGS_BLK_UI.SCORE_WHAT == "CLASSIC") {
+                    if (DTYPE_FROM != "A" && GL.STNGS_BLK_UI.SCORE_WHAT == "CLASSIC") {
                         GL.SCORE_COUNT += 10;
                     }
-                    else if (GL.STNGS_BLK_UI.SCORE_WHAT == "VEGAS") {
+                    else if (DTYPE_FROM != "A" && GL.STNGS_BLK_UI.SCORE_WHAT == "VEGAS") {
                         GL.SCORE_COUNT += 5;
                     }
                     HSTR.SAVE();

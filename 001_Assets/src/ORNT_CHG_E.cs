@@ -134,7 +134,7 @@ public class ORNT_CHG_E : MonoBehaviour
         (GL.NEWG_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
         (GL.LBRD_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
         (GL.NET_ERR_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.WIN_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
+        (GL.WIN_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = new Vector3(0, -30, 0);
      }
      else
       {

@@ -81,12 +81,12 @@ public class THEMS_BLK_UI_A : MonoBehaviour
 	IEnumerator NET_CHK()
 	{
 		// A reachability probe: any response headers count as online, and a failed request leaves
-		// them null.
+		// none.
 		WWW CNCT = new WWW( "http://google.com" );
 		
 		yield return CNCT;
 
-		if ( CNCT.responseHeaders != null )
+		if ( CNCT.responseHeaders != null && CNCT.responseHeaders.Count > 0 )
 		{
 			GL.S_NET = true;
 		}
@@ -101,8 +101,9 @@ public class THEMS_BLK_UI_A : MonoBehaviour
 			// error panel opens instead.
 			GL.AD_REQ = new GoogleMobileAds.Api.AdRequest.Builder().Build();
 			GL.AD_RVD.LoadAd( GL.AD_REQ, GL.ID_AD_RVD );			
-			// The handler is added again on every locked-item click, so repeated clicks can attach
-			// it several times and one reward would run it once per attachment.
+			// The handler is taken off before it is added, so one reward runs it once however often
+			// a locked item was clicked.
+			GL.AD_RVD.OnAdRewarded -= HandleRewardBasedVideoRewarded;
 			GL.AD_RVD.OnAdRewarded += HandleRewardBasedVideoRewarded;
 
 			// Marks the ad as requested 0.1 seconds of game time from now; showing it is left to

@@ -209,7 +209,7 @@ namespace UnityEngine
         }
     }
 
-    /// A real HTTP GET, through the proxy that http_proxy names; the headers are null when it fails.
+    /// A real HTTP GET, through the proxy that http_proxy names; the headers are empty when it fails.
     public class WWW
     {
         public Dictionary<string, string> responseHeaders;
@@ -228,7 +228,7 @@ namespace UnityEngine
                     responseHeaders = reply.Headers.Concat(reply.Content.Headers).ToDictionary(h => h.Key, h => string.Join(", ", h.Value));
                 }
             }
-            catch (Exception) { responseHeaders = null; }
+            catch (Exception) { responseHeaders = new Dictionary<string, string>(); }
             isDone = true;
         }
     }
