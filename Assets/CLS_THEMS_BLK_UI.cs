@@ -241,28 +241,20 @@ public class CLS_THEMS_BLK_UI
 			
 			if (GL.THEMS_BLK_UI.S_LHANDED == 1)
 			{
-				Sprite SPRT;
-				SPRT = (Sprite)Resources.Load<Sprite>("ALL/IMG/SWITCH_ON");
-				GL.THEMS_BLK_UI.SWITCH_LHANDED_IMG.GetComponent<Image>().sprite = SPRT;
+				GL.THEMS_BLK_UI.SWITCH_LHANDED_IMG.GetComponent<Image>().sprite = Resources.Load<Sprite>("ALL/IMG/SWITCH_ON");
 			}
 			else if (GL.THEMS_BLK_UI.S_LHANDED == 0)
 			{
-				Sprite SPRT;
-				SPRT = (Sprite)Resources.Load<Sprite>("ALL/IMG/SWITCH_OFF");
-				GL.THEMS_BLK_UI.SWITCH_LHANDED_IMG.GetComponent<Image>().sprite = SPRT;
+				GL.THEMS_BLK_UI.SWITCH_LHANDED_IMG.GetComponent<Image>().sprite = Resources.Load<Sprite>("ALL/IMG/SWITCH_OFF");
 			}
 			
 			if (GL.THEMS_BLK_UI.S_OHANDED == 1)
 			{
-				Sprite SPRT;
-				SPRT = (Sprite)Resources.Load<Sprite>("ALL/IMG/SWITCH_ON");
-				GL.THEMS_BLK_UI.SWITCH_OHANDED_IMG.GetComponent<Image>().sprite = SPRT;
+				GL.THEMS_BLK_UI.SWITCH_OHANDED_IMG.GetComponent<Image>().sprite = Resources.Load<Sprite>("ALL/IMG/SWITCH_ON");
 			}
 			else if (GL.THEMS_BLK_UI.S_OHANDED == 0)
 			{
-				Sprite SPRT;
-				SPRT = (Sprite)Resources.Load<Sprite>("ALL/IMG/SWITCH_OFF");
-				GL.THEMS_BLK_UI.SWITCH_OHANDED_IMG.GetComponent<Image>().sprite = SPRT;
+				GL.THEMS_BLK_UI.SWITCH_OHANDED_IMG.GetComponent<Image>().sprite = Resources.Load<Sprite>("ALL/IMG/SWITCH_OFF");
 			}
 			
 			

@@ -27,10 +27,10 @@ public class HINT_E : MonoBehaviour
           if (GL.DAD_DTYPE != "A")
            { 
              GL.DAD_HINT_WHAT = "A";
-             GL.DAD_HINT_POS_STRT = (GL.DECK[GL.DAD_N].GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition;
+             GL.DAD_HINT_POS_STRT = GL.DECK[GL.DAD_N].GO.GetComponent<RectTransform>().localPosition;
              GL.DAD_HINT_POS_END = GL.DECK_A[I2].POS;
 
-             (GL.DAD.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = GL.DAD_HINT_POS_STRT;
+             GL.DAD.GetComponent<RectTransform>().localPosition = GL.DAD_HINT_POS_STRT;
              GL.S_HINT = 1;
 
              // Duration grows with distance, 300 units per step, never under 1; 900 units gives 3,
@@ -59,7 +59,7 @@ public class HINT_E : MonoBehaviour
             GL.DECK[GL.DAD_N].N == GL.DECK_K[I2].CARD_LAST_N-1  && GL.DECK_K[I2].CARD_LAST_N !=14))
          {
              GL.DAD_HINT_WHAT = "K";
-             GL.DAD_HINT_POS_STRT = (GL.DECK[GL.DAD_N].GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition;
+             GL.DAD_HINT_POS_STRT = GL.DECK[GL.DAD_N].GO.GetComponent<RectTransform>().localPosition;
  
              if (GL.DECK_K[I2].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "K")
               { GL.DAD_HINT_POS_END = GL.DECK_K[I2].POS; }
@@ -73,7 +73,7 @@ public class HINT_E : MonoBehaviour
                  GL.DAD_HINT_POS_END = new Vector3(X, Y, Z);
               }
 
-             (GL.DAD.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = GL.DAD_HINT_POS_STRT;
+             GL.DAD.GetComponent<RectTransform>().localPosition = GL.DAD_HINT_POS_STRT;
              GL.S_HINT = 1;
 
              GL.HINT_SPD = Vector2.Distance(GL.DAD_HINT_POS_STRT, GL.DAD_HINT_POS_END);

@@ -31,12 +31,11 @@ public partial class LoadingSpinner : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool flag = !this.loading;
-		if (!flag)
+		if (this.loading)
 		{
 			// Pivot sits at three quarters of screen height; integer division first, e.g. height
 			// 1080 gives (1080+540)/2 = 810.
-			Vector2 pivotPoint = new Vector2((float)(Screen.width / 2), (float)((Screen.height + Screen.height / 2) / 2));
+			Vector2 pivotPoint = new Vector2(Screen.width / 2, (Screen.height + Screen.height / 2) / 2);
 			GUIUtility.RotateAroundPivot(this.rotAngle % 360f, pivotPoint);
 			GUI.DrawTexture(new Rect((Screen.width - this.size) / 2f, (Screen.height + Screen.height / 2 - this.size) / 2f, this.size, this.size), this.loadingTexture);
 		}

@@ -58,7 +58,7 @@ public class MN_BTM_BLK_UI_A : MonoBehaviour
         GL.MN_BTM_BLK_UI.UNDO_BTN.SetActive(false);
 
         GL.MN_BTM_BLK_UI.HIDE_BTN.GetComponent<UnityEngine.UI.Image>().sprite =  Resources.Load<Sprite>("GAME/IMG/MN_BTM_OPEN_BTN");
-         (GL.MN_BTM_BLK_UI.HIDE_BTN.GetComponent(typeof(RectTransform)) as RectTransform).position += new Vector3(0, -120, 0);
+         GL.MN_BTM_BLK_UI.HIDE_BTN.GetComponent<RectTransform>().position += new Vector3(0, -120, 0);
         }
         else
         {
@@ -71,7 +71,7 @@ public class MN_BTM_BLK_UI_A : MonoBehaviour
         GL.MN_BTM_BLK_UI.UNDO_BTN.SetActive(true);
 
         GL.MN_BTM_BLK_UI.HIDE_BTN.GetComponent<UnityEngine.UI.Image>().sprite =  Resources.Load<Sprite>("GAME/IMG/MN_BTM_HIDE_BTN");
-         (GL.MN_BTM_BLK_UI.HIDE_BTN.GetComponent(typeof(RectTransform)) as RectTransform).position += new Vector3(0, +120, 0);
+         GL.MN_BTM_BLK_UI.HIDE_BTN.GetComponent<RectTransform>().position += new Vector3(0, +120, 0);
         }
 
     }

@@ -26,7 +26,7 @@ public class ORNT_CHG_E : MonoBehaviour
              GL.MN_BTM_BLK_UI = new CLS_MN_BTM_BLK_UI();
              GL.MN_BTM_BLK_UI.U = 1;
 
-             (GL.ACOL_BTN.GetComponent(typeof(RectTransform)) as RectTransform).position = GL.ACOL_BTN_POS_L;
+             GL.ACOL_BTN.GetComponent<RectTransform>().position = GL.ACOL_BTN_POS_L;
 
              GL.STM_TR.position = new Vector3(0, 460, 0);
              
@@ -67,7 +67,7 @@ public class ORNT_CHG_E : MonoBehaviour
              GL.MN_BTM_BLK_UI = new CLS_MN_BTM_BLK_UI();
              GL.MN_BTM_BLK_UI.U = 1;
 
-             (GL.ACOL_BTN.GetComponent(typeof(RectTransform)) as RectTransform).position = GL.ACOL_BTN_POS_P + new Vector3(0, 40, 0);
+             GL.ACOL_BTN.GetComponent<RectTransform>().position = GL.ACOL_BTN_POS_P + new Vector3(0, 40, 0);
 
              GL.STM_TR.position = new Vector3(0, 795, 0);
              
@@ -97,10 +97,10 @@ public class ORNT_CHG_E : MonoBehaviour
     GL.MARKING_BLK_UI = GameObject.Find("ORNT_BG_BLK_UI/" + GL.ORNT + "/MARKING_BLK_UI");
     // Left-handed mode mirrors the markings horizontally.
     if (GL.THEMS_BLK_UI.S_LHANDED == 1)
-     { (GL.MARKING_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(-1, 1, 1); }
+     { GL.MARKING_BLK_UI.GetComponent<RectTransform>().localScale = new Vector3(-1, 1, 1); }
      else
      if (GL.THEMS_BLK_UI.S_LHANDED == 0)
-     { (GL.MARKING_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(1, 1, 1); }
+     { GL.MARKING_BLK_UI.GetComponent<RectTransform>().localScale = new Vector3(1, 1, 1); }
 
     // Deck positions are recomputed after CY and camera size change.
     DECK_POSES_I.MAIN();
@@ -111,43 +111,43 @@ public class ORNT_CHG_E : MonoBehaviour
     // Landscape shrinks panels to 0.56 and the win panel to 0.65.
     if (GL.ORNT == "L")  { DEV = 0.56f; DEV_WIN = 0.65f;}
 
-    (GL.STNGS_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, DEV, 1);
-    (GL.THEMS_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, DEV, 1);
-    (GL.THEMS_BLK_UI.THEMS_CARD_BACKS_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, DEV, 1);
-    (GL.THEMS_BLK_UI.THEMS_CARD_FACES_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, DEV, 1);
-    (GL.THEMS_BLK_UI.THEMS_BG_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, DEV, 1);
+    GL.STNGS_BLK_UI.GO.GetComponent<RectTransform>().localScale = new Vector3(DEV, DEV, 1);
+    GL.THEMS_BLK_UI.GO.GetComponent<RectTransform>().localScale = new Vector3(DEV, DEV, 1);
+    GL.THEMS_BLK_UI.THEMS_CARD_BACKS_BLK_UI.GetComponent<RectTransform>().localScale = new Vector3(DEV, DEV, 1);
+    GL.THEMS_BLK_UI.THEMS_CARD_FACES_BLK_UI.GetComponent<RectTransform>().localScale = new Vector3(DEV, DEV, 1);
+    GL.THEMS_BLK_UI.THEMS_BG_BLK_UI.GetComponent<RectTransform>().localScale = new Vector3(DEV, DEV, 1);
 
-    (GL.NEWG_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, DEV, 1);
-    (GL.LBRD_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, DEV, 1);
-    (GL.NET_ERR_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, DEV, 1);
-    (GL.WIN_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV_WIN, DEV_WIN, 1);
+    GL.NEWG_BLK_UI.GO.GetComponent<RectTransform>().localScale = new Vector3(DEV, DEV, 1);
+    GL.LBRD_BLK_UI.GO.GetComponent<RectTransform>().localScale = new Vector3(DEV, DEV, 1);
+    GL.NET_ERR_BLK_UI.GO.GetComponent<RectTransform>().localScale = new Vector3(DEV, DEV, 1);
+    GL.WIN_BLK_UI.GO.GetComponent<RectTransform>().localScale = new Vector3(DEV_WIN, DEV_WIN, 1);
 
     if (GL.ORNT == "L")
      {
-        (GL.STNGS_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.THEMS_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.THEMS_BLK_UI.THEMS_CARD_BACKS_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.THEMS_BLK_UI.THEMS_CARD_FACES_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.THEMS_BLK_UI.THEMS_BG_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.WIN_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = new Vector3(0, -30, 0);
+        GL.STNGS_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.THEMS_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.THEMS_BLK_UI.THEMS_CARD_BACKS_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.THEMS_BLK_UI.THEMS_CARD_FACES_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.THEMS_BLK_UI.THEMS_BG_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.WIN_BLK_UI.GO.GetComponent<RectTransform>().localPosition = new Vector3(0, -30, 0);
 
-        (GL.NEWG_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.LBRD_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.NET_ERR_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.WIN_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = new Vector3(0, -30, 0);
+        GL.NEWG_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.LBRD_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.NET_ERR_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.WIN_BLK_UI.GO.GetComponent<RectTransform>().localPosition = new Vector3(0, -30, 0);
      }
      else
       {
-        (GL.STNGS_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.THEMS_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.THEMS_BLK_UI.THEMS_CARD_BACKS_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.THEMS_BLK_UI.THEMS_CARD_FACES_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.THEMS_BLK_UI.THEMS_BG_BLK_UI.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.WIN_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.NEWG_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.LBRD_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.NET_ERR_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
-        (GL.WIN_BLK_UI.GO.GetComponent(typeof(RectTransform)) as RectTransform).localPosition = Vector3.zero;
+        GL.STNGS_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.THEMS_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.THEMS_BLK_UI.THEMS_CARD_BACKS_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.THEMS_BLK_UI.THEMS_CARD_FACES_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.THEMS_BLK_UI.THEMS_BG_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.WIN_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.NEWG_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.LBRD_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.NET_ERR_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
+        GL.WIN_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
         }
 
     float Y_DEV = 0.9f;
@@ -169,7 +169,7 @@ public class ORNT_CHG_E : MonoBehaviour
 
     for (int X3 = 1; X3 <= GL.DC; X3++)
     {
-     (GL.DECK[X3].GO.GetComponent(typeof(RectTransform)) as RectTransform).localScale = new Vector3(DEV, Y_DEV, 1);
+     GL.DECK[X3].GO.GetComponent<RectTransform>().localScale = new Vector3(DEV, Y_DEV, 1);
     }
 
 

@@ -41,12 +41,12 @@ public class ORNT_CHG_V : MonoBehaviour {
                 // S_ORNT_WAS tells whether Screen width and height already match the layout; if
                 // not, they are swapped.
                 if (GL.S_ORNT_WAS == 1) {
-                    W = (float)Screen.width;
-                    H = (float)Screen.height;
+                    W = Screen.width;
+                    H = Screen.height;
                 }
                 else {
-                    W = (float)Screen.height;
-                    H = (float)Screen.width;
+                    W = Screen.height;
+                    H = Screen.width;
                 }
                 K = W / H;
                 // Landscape fixes the visible width at 1600 units: half-height = 1600 / aspect /
@@ -55,12 +55,12 @@ public class ORNT_CHG_V : MonoBehaviour {
 			}
 			else {
                 if (GL.S_ORNT_WAS == 1) {
-                    W = (float)Screen.width;
-                    H = (float)Screen.height;
+                    W = Screen.width;
+                    H = Screen.height;
                 }
                 else {
-                    W = (float)Screen.height;
-                    H = (float)Screen.width;
+                    W = Screen.height;
+                    H = Screen.width;
                 }
                 // Tall portrait screens, above about 16:9, move the bottom menu up 20 units.
                 if (H / W > 1.77) {
