@@ -243,25 +243,22 @@ public class DAD_V : MonoBehaviour {
     /// </summary>
     public static void AUTO_MOVE()
     {
-        int AM = 0;
         if (GL.STNGS_BLK_UI.S_AMOVE == 1 && GL.AUTO_MOVE_STS == 0 && GL.AUTO_MOVE_N == 1) {
             for (int i = 1; i <= 4; i++) {
-                int AI = i;
-                if ((GL.DECK_A[AI].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "A") ||
-                    (GL.DECK_A[AI].COUNT > 0 && GL.DECK[GL.DAD_N].SUIT == GL.DECK_A[AI].SUIT && GL.DECK[GL.DAD_N].N == GL.DECK_A[AI].COUNT + 1))
+                if ((GL.DECK_A[i].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "A") ||
+                    (GL.DECK_A[i].COUNT > 0 && GL.DECK[GL.DAD_N].SUIT == GL.DECK_A[i].SUIT && GL.DECK[GL.DAD_N].N == GL.DECK_A[i].COUNT + 1))
                 {
-                    GL.AUTO_MOVE_WHAT = "A"; GL.AUTO_MOVE_DN = AI; AM++; GL.AUTO_MOVE_STS = 1;
+                    GL.AUTO_MOVE_WHAT = "A"; GL.AUTO_MOVE_DN = i; GL.AUTO_MOVE_STS = 1;
                     break;
                 }
             }
         }
         if (GL.STNGS_BLK_UI.S_AMOVE == 1 && GL.AUTO_MOVE_STS == 0) {
             for (int i = 1; i <= 7; i++) {
-                int KI = i;
-                if ((GL.DECK_K[KI].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "K") ||
-                        (GL.DECK_K[KI].COUNT > 0 && GL.DECK[GL.DAD_N].COLOR != GL.DECK_K[KI].CARD_LAST_COLOR && GL.DECK[GL.DAD_N].N == GL.DECK_K[KI].CARD_LAST_N - 1 && GL.DECK_K[KI].CARD_LAST_N != 14))
+                if ((GL.DECK_K[i].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "K") ||
+                        (GL.DECK_K[i].COUNT > 0 && GL.DECK[GL.DAD_N].COLOR != GL.DECK_K[i].CARD_LAST_COLOR && GL.DECK[GL.DAD_N].N == GL.DECK_K[i].CARD_LAST_N - 1 && GL.DECK_K[i].CARD_LAST_N != 14))
                 {
-                    GL.AUTO_MOVE_WHAT = "K"; GL.AUTO_MOVE_DN = KI; AM++; GL.AUTO_MOVE_STS = 1;
+                    GL.AUTO_MOVE_WHAT = "K"; GL.AUTO_MOVE_DN = i; GL.AUTO_MOVE_STS = 1;
                     break;
                 }
             }

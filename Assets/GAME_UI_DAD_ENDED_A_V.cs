@@ -9,11 +9,10 @@ public class GAME_UI_DAD_ENDED_A_V : MonoBehaviour {
     {
         for (int i = 1; i <= 4; i++) {
             if ((GL.AUTO_MOVE_STS == 0 && HIT_CLD_NAME == "A_" + i) || ( GL.AUTO_MOVE_STS == 1 && GL.AUTO_MOVE_DN == i)) {
-                int AI = i;
                 // An empty foundation takes only an ace; otherwise the card must match the pile
                 // suit and be exactly COUNT + 1, e.g. a pile of 3 takes rank 4.
-                if ((GL.DECK_A[AI].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "A") ||
-                    (GL.DECK_A[AI].COUNT > 0 && GL.DECK[GL.DAD_N].SUIT == GL.DECK_A[AI].SUIT && GL.DECK[GL.DAD_N].N == GL.DECK_A[AI].COUNT + 1))
+                if ((GL.DECK_A[i].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "A") ||
+                    (GL.DECK_A[i].COUNT > 0 && GL.DECK[GL.DAD_N].SUIT == GL.DECK_A[i].SUIT && GL.DECK[GL.DAD_N].N == GL.DECK_A[i].COUNT + 1))
                 {
                     int I = GL.DAD_N;
                     // A card moved over from another foundation has scored already.
@@ -29,13 +28,13 @@ public class GAME_UI_DAD_ENDED_A_V : MonoBehaviour {
                     }
                     // The pile suit is set only by the ace that starts it; later cards are checked
                     // against this suit.
-                    if (GL.DECK[GL.DAD_N].WHAT == "A" && GL.DECK_A[AI].COUNT == 0) {
-                        GL.DECK_A[AI].SUIT = GL.DECK[GL.DAD_N].SUIT;
+                    if (GL.DECK[GL.DAD_N].WHAT == "A" && GL.DECK_A[i].COUNT == 0) {
+                        GL.DECK_A[i].SUIT = GL.DECK[GL.DAD_N].SUIT;
                     }
                     GL.DECK[GL.DAD_N].DTYPE = "A";
-                    GL.DECK[GL.DAD_N].DN = AI;
-                    GL.DECK_A[AI].COUNT++;
-                    GL.DECK[GL.DAD_N].DN_N = GL.DECK_A[AI].COUNT;
+                    GL.DECK[GL.DAD_N].DN = i;
+                    GL.DECK_A[i].COUNT++;
+                    GL.DECK[GL.DAD_N].DN_N = GL.DECK_A[i].COUNT;
                     float x = GL.DECK_A[GL.DECK[I].DN].POS.x, y = GL.DECK_A[GL.DECK[I].DN].POS.y;
                     GL.DECK[GL.DAD_N].GO.transform.position = new Vector3(x, y, 0);
                     DECK.CARD_UP(GL.DAD_N);

@@ -9,12 +9,11 @@ public class GAME_UI_DAD_ENDED_K_V : MonoBehaviour {
     {
         for (int i = 1; i <= 7; i++) {
             if ((GL.AUTO_MOVE_STS == 0 && HIT_CLD_NAME == "K_" + i) || (GL.AUTO_MOVE_STS == 1 && GL.AUTO_MOVE_DN == i)) {
-                int KI = i;
                 // An empty pile takes only a king; otherwise the card must be the opposite colour
                 // and one rank below the last card. CARD_LAST_N 14 marks a pile that cannot take
                 // more.
-                if ((GL.DECK_K[KI].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "K") ||
-                    (GL.DECK_K[KI].COUNT > 0 && GL.DECK[GL.DAD_N].COLOR != GL.DECK_K[KI].CARD_LAST_COLOR && GL.DECK[GL.DAD_N].N == GL.DECK_K[KI].CARD_LAST_N - 1 && GL.DECK_K[KI].CARD_LAST_N != 14)) {
+                if ((GL.DECK_K[i].COUNT == 0 && GL.DECK[GL.DAD_N].WHAT == "K") ||
+                    (GL.DECK_K[i].COUNT > 0 && GL.DECK[GL.DAD_N].COLOR != GL.DECK_K[i].CARD_LAST_COLOR && GL.DECK[GL.DAD_N].N == GL.DECK_K[i].CARD_LAST_N - 1 && GL.DECK_K[i].CARD_LAST_N != 14)) {
                     int I = 0;
                     if (GL.DAD_STS == 1) {
                         I = GL.DAD_N;
@@ -36,22 +35,22 @@ public class GAME_UI_DAD_ENDED_K_V : MonoBehaviour {
                             GAME_UI.DECK_2_VIEW(I);
                         }
                         GL.DECK[I].DTYPE = "K";
-                        GL.DECK[I].DN = KI;
-                        GL.DECK_K[KI].COUNT++;
-                        GL.DECK[I].DN_N = GL.DECK_K[KI].COUNT;
+                        GL.DECK[I].DN = i;
+                        GL.DECK_K[i].COUNT++;
+                        GL.DECK[I].DN_N = GL.DECK_K[i].COUNT;
                         // The first card on an empty pile must be a king, so the last rank is set
                         // to 13 instead of decremented.
-                        if (GL.DECK_K[KI].COUNT == 1) {
-                            GL.DECK_K[KI].CARD_LAST_N = 13;
+                        if (GL.DECK_K[i].COUNT == 1) {
+                            GL.DECK_K[i].CARD_LAST_N = 13;
                         }
                         else {
-                            GL.DECK_K[KI].CARD_LAST_N--;
+                            GL.DECK_K[i].CARD_LAST_N--;
                         }
-                        GL.DECK_K[KI].CARD_LAST_COLOR = GL.DECK[I].COLOR;
-                        GL.DECK_K[KI].ID_CARD_LAST = I;
+                        GL.DECK_K[i].CARD_LAST_COLOR = GL.DECK[I].COLOR;
+                        GL.DECK_K[i].ID_CARD_LAST = I;
                         // Each card sits CY lower than the one before it; e.g. the third card is 2
                         // * CY below POS.
-                        float x = GL.DECK_K[KI].POS.x, y = GL.DECK_K[KI].POS.y + (-GL.CY * (GL.DECK_K[KI].COUNT - 1));
+                        float x = GL.DECK_K[i].POS.x, y = GL.DECK_K[i].POS.y + (-GL.CY * (GL.DECK_K[i].COUNT - 1));
                         GL.DECK[I].GO.transform.position = new Vector3(x, y, 0);
                         DECK.CARD_UP(I);
                         STARS_EF_E.ADD(GL.DECK[I].GO.transform.position);
@@ -64,8 +63,8 @@ public class GAME_UI_DAD_ENDED_K_V : MonoBehaviour {
                     else if (GL.DADS_STS == 1) {
                         // Setting 14 on an empty pile makes the per-card decrement below leave 13
                         // for the leading king.
-                        if (GL.DECK_K[KI].COUNT == 0) {
-                            GL.DECK_K[KI].CARD_LAST_N = 14;
+                        if (GL.DECK_K[i].COUNT == 0) {
+                            GL.DECK_K[i].CARD_LAST_N = 14;
                         }
                         // DADS is sorted by Z, so cards are appended top-down and each one lowers
                         // CARD_LAST_N and takes over CARD_LAST_COLOR.
@@ -73,13 +72,13 @@ public class GAME_UI_DAD_ENDED_K_V : MonoBehaviour {
                             GAME_UI.CARD_LAST_N();
                             I = GL.DADS[ii].I;
                             GL.DECK[I].DTYPE = "K";
-                            GL.DECK[I].DN = KI;
-                            GL.DECK_K[KI].COUNT++;
-                            GL.DECK[I].DN_N = GL.DECK_K[KI].COUNT;
-                            GL.DECK_K[KI].CARD_LAST_N--;
-                            GL.DECK_K[KI].CARD_LAST_COLOR = GL.DECK[I].COLOR;
-                            GL.DECK_K[KI].ID_CARD_LAST = I;
-                            float x = GL.DECK_K[KI].POS.x, y = GL.DECK_K[KI].POS.y + (-GL.CY * ( GL.DECK_K[KI].COUNT - 1));
+                            GL.DECK[I].DN = i;
+                            GL.DECK_K[i].COUNT++;
+                            GL.DECK[I].DN_N = GL.DECK_K[i].COUNT;
+                            GL.DECK_K[i].CARD_LAST_N--;
+                            GL.DECK_K[i].CARD_LAST_COLOR = GL.DECK[I].COLOR;
+                            GL.DECK_K[i].ID_CARD_LAST = I;
+                            float x = GL.DECK_K[i].POS.x, y = GL.DECK_K[i].POS.y + (-GL.CY * ( GL.DECK_K[i].COUNT - 1));
                             GL.DECK[I].GO.transform.position = new Vector3(x, y, 0);
                             DECK.CARD_UP(I);
                         }

@@ -11,8 +11,7 @@ public class GAME_UI_DAD_MOVED_V : MonoBehaviour {
             for (int i = 0; i< GL.DADS.Count;i++) {
                 // Each run card is drawn one CY step below the previous one; the first sits at the
                 // DAD_Y offset, as AR_SORT_UP laid the run out at touch-down.
-                int I = i; 
-                GL.DADS[i].GO.GetComponent<RectTransform>().localPosition = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y + GL.DAD_Y - (I * GL.CY));
+                GL.DADS[i].GO.GetComponent<RectTransform>().localPosition = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y + GL.DAD_Y - (i * GL.CY));
             }
         }
     }

@@ -200,8 +200,6 @@ public class GL : MonoBehaviour
  {
   // The tag holds the version, a date and a release label, and it is rewritten on every launch.
   string BUILD_VERS = "v.1.97.2" + "___" + "02.06.18" + "___" + "R.1.7";
-  // This read comes before the write below, so LSV holds the tag saved by the previous launch.
-  string LSV = PlayerPrefs.GetString("BUILD_VERS");
   PlayerPrefs.SetString("BUILD_VERS", BUILD_VERS);
 
   //FPS_LIMIT

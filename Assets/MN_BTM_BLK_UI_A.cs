@@ -88,15 +88,12 @@ public class MN_BTM_BLK_UI_A : MonoBehaviour
     {
       if (GL.GAME_STS > 0)
         {
-            int K;
-
-           if (GL.S_HINT == 0 && GL.ID_D2_LAST > 0) { K = GL.ID_D2_LAST; DAD_V.DOWN_STC("CARD[" + K + "]", "HINT"); }
-           for (int X = 1; X <= 7; X++)
+           if (GL.S_HINT == 0 && GL.ID_D2_LAST > 0) { DAD_V.DOWN_STC("CARD[" + GL.ID_D2_LAST + "]", "HINT"); }
+           for (int i = 1; i <= 7; i++)
             {
             if (GL.S_HINT == 0)
              {
-               K = GL.DECK_K[X].ID_CARD_LAST;
-               DAD_V.DOWN_STC("CARD[" + K + "]", "HINT");
+               DAD_V.DOWN_STC("CARD[" + GL.DECK_K[i].ID_CARD_LAST + "]", "HINT");
              }
            }
         }

@@ -132,8 +132,6 @@ public class SV : MonoBehaviour
 		PlayerPrefs.SetString("LNG.WHAT" , GL.LNG.WHAT);
 		//-
 		PlayerPrefs.SetInt("STNGS_BLK_UI.S_SV" , 1);
-		//-
-		if(GL.GAME_TS >= 1f) {string S1 = " " + PlayerPrefs.GetInt("STNGS_BLK_UI.S_ORIENTATION");}
 	}
 	//------------------------------------------------------------
 	public static void LOAD_STNGS()
@@ -178,9 +176,6 @@ public class SV : MonoBehaviour
 		PlayerPrefs.SetInt("THEME_BG_ID" , GL.THEME_BG_ID);
 		//-
 		PlayerPrefs.SetInt("THEMS_BLK_UI.S_LHANDED" , GL.THEMS_BLK_UI.S_LHANDED);
-		
-		//-
-		if(GL.GAME_TS >= 1f) {string S1 = " " + PlayerPrefs.GetInt("THEME_CARD_BACK_ID");}
 	}
 	//------------------------------------------------------------
 	public static void LOAD_THEMS()

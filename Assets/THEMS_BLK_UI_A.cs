@@ -29,7 +29,7 @@ public class THEMS_BLK_UI_A : MonoBehaviour
 	//==============================================================
 	public void SWITCH_BTN_CLK( string WHAT )
 	{
-		SWITCH_BTN_CLK_STC( WHAT ); return;
+		SWITCH_BTN_CLK_STC( WHAT );
 	}
 
 	//==============================================================
