@@ -9,7 +9,7 @@ public class ACOL_ANIM_V : MonoBehaviour
     /// </summary>
     public static void MAIN()
     {
-        int v = 0; //...temp (counter)
+        int ARRIVED_CNT = 0;
 
         for (int i = 1; i <= GL.DC; i++)
         {
@@ -25,9 +25,9 @@ public class ACOL_ANIM_V : MonoBehaviour
 
             // Exact equality works because MoveTowards returns the target itself once the step
             // reaches it.
-            if (GL.DECK[i].GO.transform.position == GL.DECK[i].POS_NEW) { v++; }
+            if (GL.DECK[i].GO.transform.position == GL.DECK[i].POS_NEW) { ARRIVED_CNT++; }
         }
 
-        if (v == GL.DC) { GL.S_ACOL = 2; WIN_E.MAIN(); }
+        if (ARRIVED_CNT == GL.DC) { GL.S_ACOL = 2; WIN_E.MAIN(); }
     }    
 }

@@ -33,6 +33,6 @@ public class ACOL_E : MonoBehaviour {
         }
 
         DECK.HSORT();
-        DECK.WIV();
+        DECK.VIEW();
     }
 }

@@ -97,11 +97,11 @@ public class DAD_V : MonoBehaviour {
                             }
                         }
                         else if (WHAT_F == "" && GL.DECK[i].DTYPE == "DECK" && GL.DECK[i].DN == 1) {
-                            int dcd3 = 0;
+                            int DRAW_CNT = 0;
                             if (GL.STNGS_BLK_UI.S_DRAW3 == 1) {
-                                dcd3 = 3;
+                                DRAW_CNT = 3;
                                 int j = 1;
-                                while (j <= dcd3) {
+                                while (j <= DRAW_CNT) {
                                     if (GL.DECK_1_CNT > 0) {
                                         // Each card after the first is the stock card with the
                                         // highest Z, meaning the next one in the pile.
@@ -120,7 +120,7 @@ public class DAD_V : MonoBehaviour {
                                 // If fewer than 3 cards were dealt, the new cards' waste order is
                                 // shifted by the number of cards already showing, so numbering
                                 // stays continuous.
-                                if (j < dcd3) {
+                                if (j < DRAW_CNT) {
                                     for (int ii = 1; ii <= GL.DC; ii++) {
                                         if (GL.DECK[ii].D2_N > 0) {
                                             cnt++;

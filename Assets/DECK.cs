@@ -126,7 +126,7 @@ public class DECK : MonoBehaviour
             }
         }
 
-		WIV();
+		VIEW();
 	}
 	
 	//==============================================================
@@ -179,14 +179,14 @@ public class DECK : MonoBehaviour
 				}
 			}
             
-            WIV();
+            VIEW();
 		}
 		
 		HSORT();
 	}
 	
 	//==============================================================
-	public static void WIV()
+	public static void VIEW()
 	{
 		for ( int i = 1; i <= GL.DC; i++ )
 		{

@@ -167,9 +167,9 @@ public class ORNT_CHG_E : MonoBehaviour
       Y_DEV = 0.9f; 
     }
 
-    for (int X3 = 1; X3 <= GL.DC; X3++)
+    for (int i = 1; i <= GL.DC; i++)
     {
-     GL.DECK[X3].GO.GetComponent<RectTransform>().localScale = new Vector3(DEV, Y_DEV, 1);
+     GL.DECK[i].GO.GetComponent<RectTransform>().localScale = new Vector3(DEV, Y_DEV, 1);
     }
 
 

@@ -19,37 +19,37 @@ public static void MAIN()
     GL.GAME_STS = 0;
     GL.S_ACOL = 0;
 
-    for (int X = 1; X <= GL.DC; X++)
+    for (int i = 1; i <= GL.DC; i++)
      {
-         int K1 = 0;
-         int K2 = 0;
+         int X = 0;
+         int Y = 0;
 
          int K = Random.Range(1, 2+1);
 
          if (K == 1)
          {
           // X is 1500 to 12500 on either side, never inside ±1499.
-          K1 = Random.Range(1500, 12500+1);
+          X = Random.Range(1500, 12500+1);
          }
          else
          if (K == 2)
          {
-          K1 = Random.Range(-12500, -1499);
+          X = Random.Range(-12500, -1499);
          }
 
          // One card in six flies up; the rest fall below.
          K = Random.Range(1, 6+1);
          if (K == 1)
          {
-          K2 = Random.Range(2000, 3000+1);
+          Y = Random.Range(2000, 3000+1);
          }
          else
          if (K > 1)
          {
-          K2 = Random.Range(-13000, -1999);
+          Y = Random.Range(-13000, -1999);
          }
 
-         GL.DECK[X].POS_NEW = new Vector3(K1, K2, 0);
+         GL.DECK[i].POS_NEW = new Vector3(X, Y, 0);
 
      }
 

@@ -6,13 +6,13 @@ public class WIN_V : MonoBehaviour {
         // Checked only after the deal animation time has passed; the game is won once all four
         // foundations hold 13 cards.
         if (GL.S_DECK_ANIM_END == 0 && GL.TS_DECK_ANIM_END < GL.GAME_TS) {
-            int G = 0;
+            int FULL_CNT = 0;
             for (int i = 1; i <= 4; i++) {
                 if (GL.DECK_A[i].COUNT >= 13) {
-                    G++;
+                    FULL_CNT++;
                 }
             }
-            if (G >= 4) {
+            if (FULL_CNT >= 4) {
                 WIN_E.MAIN();
             }
         }
