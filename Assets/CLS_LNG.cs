@@ -77,9 +77,9 @@ public class CLS_LNG
    //if no manual language exist
    if(LNG_WHAT != string.Empty) WHAT = LNG_WHAT;
    else
-    if(Application.systemLanguage + string.Empty == "Russian")
+    if(Application.systemLanguage == SystemLanguage.Russian)
     {
-     // The enum name is compared as text, so only Russian gives RU.
+     // Only Russian gives RU.
      WHAT = "RU";
     }
     else

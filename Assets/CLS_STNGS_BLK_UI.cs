@@ -76,7 +76,7 @@ public class CLS_STNGS_BLK_UI
 
         ORIENTATION_TXT = GameObject.Find("STNGS_BLK_UI/ORIENTATION_TXT").GetComponent<Text>();
         SWITCH_ORIENTATION_IMG = GameObject.Find("STNGS_BLK_UI/ORIENTATION_TXT/SWITCH_IMG").GetComponent<Image>();
-        S_TIME_AND_MOVES = 0;
+        S_ORIENTATION = 0;
 
 
         TITLE_2_TXT = GameObject.Find("STNGS_BLK_UI/TITLE_2_TXT").GetComponent<Text>();

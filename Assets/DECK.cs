@@ -117,7 +117,7 @@ public class DECK : MonoBehaviour
                 float POS_X = GL.DECK_K[ DN_LCL ].POS.x;
                 // Each card sits one CY lower than the card above it; the third card, for example,
                 // is 2*CY below the column origin.
-                float POS_Y = GL.DECK_K[ DN_LCL ].POS.y + - GL.CY * ( DN_N - 1 );
+                float POS_Y = GL.DECK_K[ DN_LCL ].POS.y - GL.CY * ( DN_N - 1 );
                 float POS_Z = GL.DECK[ CARD_N_LCL ].Z;
 
                 // The positions are only stored as targets in POS_NEW; the cards are not moved
@@ -144,7 +144,7 @@ public class DECK : MonoBehaviour
 			if ( GL.DECK[ i ].DTYPE == "K" )
 			{
 				X = GL.DECK_K[ DN ].POS.x;
-                Y = GL.DECK_K[ DN ].POS.y + - GL.CY * ( DN_N - 1 );
+                Y = GL.DECK_K[ DN ].POS.y - GL.CY * ( DN_N - 1 );
 				Z = GL.DECK[ i ].Z;
 
 				GL.DECK[ i ].GO.transform.position = new Vector3( X, Y, Z );

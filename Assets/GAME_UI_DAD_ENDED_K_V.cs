@@ -50,7 +50,7 @@ public class GAME_UI_DAD_ENDED_K_V : MonoBehaviour {
                         GL.DECK_K[i].ID_CARD_LAST = I;
                         // Each card sits CY lower than the one before it; e.g. the third card is 2
                         // * CY below POS.
-                        float x = GL.DECK_K[i].POS.x, y = GL.DECK_K[i].POS.y + (-GL.CY * (GL.DECK_K[i].COUNT - 1));
+                        float x = GL.DECK_K[i].POS.x, y = GL.DECK_K[i].POS.y - GL.CY * (GL.DECK_K[i].COUNT - 1);
                         GL.DECK[I].GO.transform.position = new Vector3(x, y, 0);
                         DECK.CARD_UP(I);
                         STARS_EF_E.ADD(GL.DECK[I].GO.transform.position);
@@ -78,7 +78,7 @@ public class GAME_UI_DAD_ENDED_K_V : MonoBehaviour {
                             GL.DECK_K[i].CARD_LAST_N--;
                             GL.DECK_K[i].CARD_LAST_COLOR = GL.DECK[I].COLOR;
                             GL.DECK_K[i].ID_CARD_LAST = I;
-                            float x = GL.DECK_K[i].POS.x, y = GL.DECK_K[i].POS.y + (-GL.CY * ( GL.DECK_K[i].COUNT - 1));
+                            float x = GL.DECK_K[i].POS.x, y = GL.DECK_K[i].POS.y - GL.CY * ( GL.DECK_K[i].COUNT - 1);
                             GL.DECK[I].GO.transform.position = new Vector3(x, y, 0);
                             DECK.CARD_UP(I);
                         }

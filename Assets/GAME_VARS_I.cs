@@ -124,7 +124,7 @@ public class GAME_VARS_I : MonoBehaviour
         {
             if (GL.STNGS_BLK_UI.SCORE_WHAT == string.Empty) { GL.SCORE_COUNT = 0; }
             else if (GL.STNGS_BLK_UI.SCORE_WHAT == "CLASSIC") { GL.SCORE_COUNT = 0; }
-            else if (GL.STNGS_BLK_UI.SCORE_WHAT == "VEGAS") { GL.SCORE_COUNT = -52; }
+            else if (GL.STNGS_BLK_UI.SCORE_WHAT == "VEGAS") { GL.SCORE_COUNT = -GL.DC; }
         }
     }
 }

@@ -68,7 +68,7 @@ public class HINT_E : MonoBehaviour
                 float X = GL.DECK_K[I2].POS.x;
                 // Target sits one overlap step below the column's last card; with CY 52 and 4
                 // cards, Y is POS.y minus 208.
-                float Y = GL.DECK_K[I2].POS.y + -GL.CY * GL.DECK_K[I2].COUNT;
+                float Y = GL.DECK_K[I2].POS.y - GL.CY * GL.DECK_K[I2].COUNT;
                  float Z = GL.DECK[GL.DAD_N].Z;
                  GL.DAD_HINT_POS_END = new Vector3(X, Y, Z);
               }

@@ -109,7 +109,7 @@ public class HSTR : MonoBehaviour
 
             if( WHAT == string.Empty )
             {
-                I = GL.DECKS_H.Count - 1 - 1;
+                I = GL.DECKS_H.Count - 2;
             }
 
             for ( i = 1; i <= GL.DC; i++ )

@@ -129,7 +129,6 @@ public class ORNT_CHG_E : MonoBehaviour
         GL.THEMS_BLK_UI.THEMS_CARD_BACKS_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
         GL.THEMS_BLK_UI.THEMS_CARD_FACES_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
         GL.THEMS_BLK_UI.THEMS_BG_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
-        GL.WIN_BLK_UI.GO.GetComponent<RectTransform>().localPosition = new Vector3(0, -30, 0);
 
         GL.NEWG_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
         GL.LBRD_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
@@ -143,7 +142,6 @@ public class ORNT_CHG_E : MonoBehaviour
         GL.THEMS_BLK_UI.THEMS_CARD_BACKS_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
         GL.THEMS_BLK_UI.THEMS_CARD_FACES_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
         GL.THEMS_BLK_UI.THEMS_BG_BLK_UI.GetComponent<RectTransform>().localPosition = Vector3.zero;
-        GL.WIN_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
         GL.NEWG_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
         GL.LBRD_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;
         GL.NET_ERR_BLK_UI.GO.GetComponent<RectTransform>().localPosition = Vector3.zero;

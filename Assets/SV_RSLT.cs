@@ -48,7 +48,7 @@ public class SV_RSLT : MonoBehaviour
 			// written.
 			for(int i1 = 1; i1 <= 10; i1++)
 			{
-				PlayerPrefs.SetInt("RSLTS." + GL.STNGS_BLK_UI.SCORE_WHAT + "" + "[" + i1 + "]" , GL.RSLTS[i1]);
+				PlayerPrefs.SetInt("RSLTS." + GL.STNGS_BLK_UI.SCORE_WHAT + "[" + i1 + "]" , GL.RSLTS[i1]);
 			}
 		}
 	}
@@ -59,7 +59,7 @@ public class SV_RSLT : MonoBehaviour
 		{
 			for(int i1 = 1; i1 <= 10; i1++)
 			{
-				GL.RSLTS[i1] = PlayerPrefs.GetInt("RSLTS." + GL.STNGS_BLK_UI.SCORE_WHAT + "" + "[" + i1 + "]");
+				GL.RSLTS[i1] = PlayerPrefs.GetInt("RSLTS." + GL.STNGS_BLK_UI.SCORE_WHAT + "[" + i1 + "]");
 			}
 		}
 	}

@@ -40,6 +40,6 @@ string body = "https://play.google.com/store/apps/details?id=" + "com.example.so
  public void RateUs()
  {
   // The market scheme opens the store app rather than a browser page.
-  Application.OpenURL("market://details?id=" + "com.example.solitaire" + "");
+  Application.OpenURL("market://details?id=" + "com.example.solitaire");
  }
 }
