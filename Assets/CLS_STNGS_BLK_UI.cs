@@ -80,7 +80,6 @@ public class CLS_STNGS_BLK_UI
 
 
         TITLE_2_TXT = GameObject.Find("STNGS_BLK_UI/TITLE_2_TXT").GetComponent<Text>();
-        ORIENTATION_TXT = GameObject.Find("STNGS_BLK_UI/ORIENTATION_TXT").GetComponent<Text>();
         AMOVE_TXT = GameObject.Find("STNGS_BLK_UI/AMOVE_TXT").GetComponent<Text>();
         SWITCH_AMOVE_IMG = GameObject.Find("STNGS_BLK_UI/AMOVE_TXT/SWITCH_IMG").GetComponent<Image>();
         S_AMOVE = 0;
